@@ -1,0 +1,60 @@
+using UnityEngine;
+
+[System.Serializable]
+public class TOuchMenu : MonoBehaviour
+{
+	public GameObject Texture1;
+	public GameObject Texture2;
+	public int Level;
+	public bool Play;
+	public bool Credits;
+	public bool MoreGames;
+	public bool Back;
+	public AudioSource Sound;
+
+	public bool Facebook;
+	public bool Rate;
+
+	
+
+	/// <summary>
+	/// A touch that starts swaps to the pressed image and clicks. When it ends, the image comes
+	/// back and each flag that is set runs its own action.
+	/// </summary>
+	public void  Update ()
+	{
+		bool f = true;
+		for (int h = 0; h < Input.touchCount; h++) {
+			if (guiTexture.HitTest(Input.GetTouch (h).position) )
+			{
+
+
+				if(Input.GetTouch(h).phase == TouchPhase.Began)
+				{
+					Texture1.SetActive(false);
+					Texture2.SetActive(true);
+					Sound.audio.Play();
+				}
+				if (Input.GetTouch(h).phase == TouchPhase.Ended)
+				{
+					Texture1.SetActive(true);
+					Texture2.SetActive(false);
+					// The scene names are fixed strings and must match scenes in the build.
+					if(Play== f)
+						Application.LoadLevel ("LevelManager");
+					
+if(Credits==f)
+						Application.LoadLevel ("Credits1111");
+					if(Back==f)
+						Application.LoadLevel ("Menu222");
+					if(MoreGames==f)
+						Application.OpenURL("https://play.google.com/store/apps/developer?id=solvavio");
+					if(Facebook==f)
+						Application.OpenURL("https://www.facebook.com/dorrotixsoftworks/?fref=ts");
+					if(Rate==f)
+						Application.OpenURL("https://www.facebook.com/dorrotixsoftworks/?fref=ts");
+				}
+			}
+		}
+	}
+}
