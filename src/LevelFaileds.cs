@@ -27,8 +27,15 @@ public class LevelFaileds : MonoBehaviour
 	public AudioSource Sound;
 
 	/// <summary>
-	/// Enabled on failure. A single touch loads scene Level once Time.time is past TimeRate.
-	/// TimeRate is never set here, so it stays 0 and there is no wait.
+	/// Enabled on failure, when the engine calls Start: a tap counts only rateTime seconds later.
+	/// </summary>
+	public void  Start ()
+	{
+		TimeRate = Time.time + rateTime;
+	}
+
+	/// <summary>
+	/// A single touch loads scene Level once Time.time is past TimeRate.
 	/// </summary>
 	public void  Update ()
 	{

@@ -54,13 +54,12 @@ public class ShootBooton : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Spawns the projectile at barrelEnd along its right axis. The force is scaled by this frame's
-	/// deltaTime, so the launch speed changes with frame rate.
+	/// Spawns the projectile at barrelEnd along its right axis, with the same force at any frame rate.
 	/// </summary>
 	public void  Shoot ()
 	{
 				rocketInstatiate  = (Rigidbody2D) Instantiate (rocketPrefab, barrelEnd.position, barrelEnd.rotation);
-				rocketInstatiate.AddForce (barrelEnd.right *speedShoot *Time.deltaTime);
+				rocketInstatiate.AddForce (barrelEnd.right *speedShoot);
 
 		Player.GetComponent<Score> ().bullet = Player.GetComponent<Score> ().bullet - 1;
 	

@@ -11,17 +11,14 @@ public class TimeSpongeAnim : MonoBehaviour
 
 	public void Start ()
 	{
-	
+		time = Time.time + rateTime;
 	}
 	
 	// Update is called once per frame
 	public void Update ()
 	{
 
-		// time is always Time.time plus rateTime, so the check passes only while rateTime is
-		// negative and the animator never turns on. After a pass, rateTime becomes the elapsed
-		// time plus 1.25, cast to int.
-		time = Time.time + rateTime;
+		// The Sponge's animator turns on once rateTime seconds have passed since Start.
 		if (Time.time > time) {
 			((Animator)Sponge.GetComponent(typeof(Animator))).enabled=true ;
 			rateTime = (int)(Time.time + 1.25f);

@@ -158,6 +158,15 @@ public class HeroTests
 	}
 
 	[Fact]
+	public void ShotLeavesAtTheSameSpeedWhateverTheFrameRate()
+	{
+		ShootBooton button = ShootButton(Player());
+		Time.deltaTime = 0.5f;
+		button.Shoot();
+		Assert.Equal(new Vector2(10, 0), LastShot(button).velocity);
+	}
+
+	[Fact]
 	public void ShootButtonFiresOnTouchAndShowsReadyOnReleaseWhileBulletsAreLeft()
 	{
 		Score score = Player();

@@ -88,6 +88,23 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void FailedLevelWaitsRateTimeBeforeATapCounts()
+	{
+		LevelFaileds failed = FailedScreen();
+		failed.rateTime = 2;
+		Host.Frame(5);
+		failed.enabled = true;
+		failed.Start();
+		Application.loadedLevel = -1;
+		Host.Frame(6, Host.On(TouchPhase.Began));
+		failed.Update();
+		Assert.Equal(-1, Application.loadedLevel);
+		Host.Frame(7.5f, Host.On(TouchPhase.Began));
+		failed.Update();
+		Assert.Equal(6, Application.loadedLevel);
+	}
+
+	[Fact]
 	public void ShotObstacleGoesAfterTwoSecondsAndSendsPlanctonUp()
 	{
 		Host.Frame(10);
@@ -139,6 +156,23 @@ public class LevelTests
 		Time.deltaTime = 0.5f;
 		plancton.Update();
 		Assert.Equal(-1.5f, plancton.transform.position.x);
+	}
+
+	[Fact]
+	public void SpongeAnimationStartsRateTimeAfterStart()
+	{
+		TimeSpongeAnim timer = Host.Add<TimeSpongeAnim>();
+		timer.Sponge = Host.Add<Animator>().gameObject;
+		timer.Sponge.GetComponent<Animator>().enabled = false;
+		timer.rateTime = 2;
+		Host.Frame(1);
+		timer.Start();
+		Host.Frame(2.5f);
+		timer.Update();
+		Assert.False(timer.Sponge.GetComponent<Animator>().enabled);
+		Host.Frame(3.5f);
+		timer.Update();
+		Assert.True(timer.Sponge.GetComponent<Animator>().enabled);
 	}
 
 	[Fact]
