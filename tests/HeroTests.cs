@@ -15,8 +15,7 @@ public class HeroTests
 		hero.JumpButton = Host.Add<GUITexture>();
 		hero.JumpButton.pixelInset = new Rect(0, 0, 10, 10);
 		hero.JumpButton1 = new GameObject();
-		hero.JumpButton2 = new GameObject();
-		hero.JumpButton2.SetActive(false);
+		hero.JumpButton2 = Host.Image(false);
 		hero.JumpSound = Host.Add<AudioSource>();
 		hero.speed = 2;
 		hero.JumpDistance = 5;

@@ -22,6 +22,25 @@ static class Host
 		return script;
 	}
 
+	public static GameObject Image(bool active)
+	{
+		GameObject image = new GameObject();
+		image.SetActive(active);
+		return image;
+	}
+
+	/// <summary>A frame with two touches loads nothing; one with a single touch loads the level.</summary>
+	public static void OnlyOneTapLoads(System.Action update, int level)
+	{
+		Application.loadedLevel = -1;
+		Frame(8, On(TouchPhase.Began), On(TouchPhase.Began));
+		update();
+		Assert.Equal(-1, Application.loadedLevel);
+		Frame(9, On(TouchPhase.Began));
+		update();
+		Assert.Equal(level, Application.loadedLevel);
+	}
+
 	public static void Frame(float time, params Touch[] touches)
 	{
 		Time.time = time;

@@ -78,13 +78,7 @@ public class LevelTests
 			obstacle(Host.Add<Collider2D>("Player"));
 			Assert.True(failed.enabled);
 		}
-		Application.loadedLevel = -1;
-		Host.Frame(1, Host.On(TouchPhase.Began), Host.On(TouchPhase.Began));
-		failed.Update();
-		Assert.Equal(-1, Application.loadedLevel);
-		Host.Frame(2, Host.On(TouchPhase.Began));
-		failed.Update();
-		Assert.Equal(6, Application.loadedLevel);
+		Host.OnlyOneTapLoads(failed.Update, 6);
 	}
 
 	[Fact]
@@ -132,13 +126,7 @@ public class LevelTests
 		Assert.False(complete.enabled);
 		end.OnTriggerEnter2D(Host.Add<Collider2D>("Player"));
 		Assert.True(complete.enabled);
-		Application.loadedLevel = -1;
-		Host.Frame(1, Host.On(TouchPhase.Began), Host.On(TouchPhase.Began));
-		complete.Update();
-		Assert.Equal(-1, Application.loadedLevel);
-		Host.Frame(2, Host.On(TouchPhase.Began));
-		complete.Update();
-		Assert.Equal(7, Application.loadedLevel);
+		Host.OnlyOneTapLoads(complete.Update, 7);
 	}
 
 	[Fact]

@@ -25,9 +25,8 @@ public class MenuTests
 	static TOuchMenu MenuButton()
 	{
 		TOuchMenu button = Host.Button<TOuchMenu>();
-		button.Texture1 = new GameObject();
-		button.Texture2 = new GameObject();
-		button.Texture2.SetActive(false);
+		button.Texture1 = Host.Image(true);
+		button.Texture2 = Host.Image(false);
 		button.Sound = Host.Add<AudioSource>();
 		return button;
 	}
@@ -131,9 +130,8 @@ public class MenuTests
 		SoundGame music = GameMusic();
 		music.f.audio.Play();
 		SoundButton button = Host.Button<SoundButton>();
-		button.Texture1 = new GameObject();
-		button.Texture2 = new GameObject();
-		button.Texture2.SetActive(false);
+		button.Texture1 = Host.Image(true);
+		button.Texture2 = Host.Image(false);
 		button.e = Host.Add<AudioSource>();
 		button.SettingSound = Host.Add<AudioSource>();
 		button.SettingSound.Play();
@@ -154,9 +152,8 @@ public class MenuTests
 	{
 		SoundGame music = GameMusic();
 		soundbuttonMute button = Host.Button<soundbuttonMute>();
-		button.Texture1 = new GameObject();
-		button.Texture1.SetActive(false);
-		button.Texture2 = new GameObject();
+		button.Texture1 = Host.Image(false);
+		button.Texture2 = Host.Image(true);
 		button.SoundButton = Host.Add<AudioSource>();
 		button.SettingSound = Host.Add<AudioSource>();
 		Host.Frame(0, Host.On(TouchPhase.Ended));
