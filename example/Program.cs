@@ -167,19 +167,20 @@ static class Program
 			body.transform.Translate(body.velocity.x * Step, body.velocity.y * Step, 0);
 		if (!hero)
 			return;
+		Object[] scripts = Object.FindObjectsOfType(typeof(MonoBehaviour));
 		if (hero.rigidbody2D.velocity.y == 0)
 			landAt = Time.time + 0.5f;
 		else if (Time.time >= landAt)
 		{
 			hero.rigidbody2D.velocity = new Vector2(0, 0);
 			hero.transform.position = new Vector3(hero.transform.position.x, 0, 0);
-			foreach (MonoBehaviour script in Object.FindObjectsOfType(typeof(MonoBehaviour)))
+			foreach (MonoBehaviour script in scripts)
 				if (script.gameObject == hero.gameObject)
 					Call(script, "OnCollisionEnter2D", new Collision2D { gameObject = ground });
 		}
 		foreach (Collider2D mover in Object.FindObjectsOfType(typeof(Collider2D)))
 			if (mover.tag == "Player" || mover.tag == "Bullet")
-				foreach (MonoBehaviour script in Object.FindObjectsOfType(typeof(MonoBehaviour)))
+				foreach (MonoBehaviour script in scripts)
 					if (mover && script && script.gameObject != mover.gameObject && mover.transform.position.x >= script.transform.position.x
 						&& script.GetType().GetMethod("OnTriggerEnter2D") != null && reached.Add(new KeyValuePair<Collider2D, MonoBehaviour>(mover, script)))
 						Call(script, "OnTriggerEnter2D", mover);
