@@ -8,8 +8,8 @@ public class Rotate180 : MonoBehaviour
 
 
 	/// <summary>
-	/// Each Melc that enters switches between the two y values, 180 and 0, on the quaternion
-	/// component. check records which value comes next.
+	/// Each Melc that enters switches its y angle between 180 and 0 degrees.
+	/// check records which value comes next.
 	/// </summary>
 	public void  OnTriggerEnter2D ( Collider2D  other )
 	{
@@ -20,17 +20,17 @@ public class Rotate180 : MonoBehaviour
 			if(check==y)
 			{
 			int rot= 180;
-				Quaternion newrot = other.gameObject.transform.rotation;
+				Vector3 newrot = other.gameObject.transform.eulerAngles;
 					newrot.y = rot;
-				other.gameObject.transform.rotation = newrot;
+				other.gameObject.transform.eulerAngles = newrot;
 				check=false;
 			}
 			else
 			{
 				int rot1= 0;
-				Quaternion newrot1 = other.gameObject.transform.rotation;
+				Vector3 newrot1 = other.gameObject.transform.eulerAngles;
 				newrot1.y = rot1;
-				other.gameObject.transform.rotation = newrot1;
+				other.gameObject.transform.eulerAngles = newrot1;
 				check=true;
 			}
 

@@ -8,14 +8,14 @@ public class RotateMelc : MonoBehaviour
 
 
 	/// <summary>
-	/// Sets Melc's quaternion y component to rot when anything tagged Melc enters.
+	/// Sets Melc's y angle to rot degrees when anything tagged Melc enters.
 	/// </summary>
 	public void  OnTriggerEnter2D ( Collider2D  other )
 	{
 		if (other.gameObject.tag == "Melc") {
-			Quaternion newrot = Melc.transform.rotation;
+			Vector3 newrot = Melc.transform.eulerAngles;
 				newrot.y = rot;
-			Melc.transform.rotation = newrot;
+			Melc.transform.eulerAngles = newrot;
 		}
 	
 	}

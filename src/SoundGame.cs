@@ -12,10 +12,14 @@ public class SoundGame : MonoBehaviour {
 
 	/// <summary>
 	/// The single instance is kept in control and survives scene loads, so f can be reached from
-	/// any scene.
+	/// any scene. A copy that wakes when its scene is loaded again is destroyed.
 	/// </summary>
 	public void  Awake ()
 	{
+		if (control != null && control != this) {
+			Destroy (gameObject);
+			return;
+		}
 		control = this;
 		DontDestroyOnLoad (gameObject);
 	}

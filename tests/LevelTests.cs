@@ -170,18 +170,18 @@ public class LevelTests
 		Rotate180 turn = Host.Add<Rotate180>();
 		turn.check = true;
 		turn.OnTriggerEnter2D(melc);
-		Assert.Equal(180, melc.transform.rotation.y);
+		Assert.Equal(180, melc.transform.eulerAngles.y);
 		turn.OnTriggerEnter2D(Enemy);
-		Assert.Equal(0, Enemy.transform.rotation.y);
+		Assert.Equal(0, Enemy.transform.eulerAngles.y);
 		turn.OnTriggerEnter2D(melc);
-		Assert.Equal(0, melc.transform.rotation.y);
+		Assert.Equal(0, melc.transform.eulerAngles.y);
 
 		RotateMelc set = Host.Add<RotateMelc>();
 		set.Melc = new GameObject();
 		set.rot = 90;
 		set.OnTriggerEnter2D(Enemy);
-		Assert.Equal(0, set.Melc.transform.rotation.y);
+		Assert.Equal(0, set.Melc.transform.eulerAngles.y);
 		set.OnTriggerEnter2D(melc);
-		Assert.Equal(90, set.Melc.transform.rotation.y);
+		Assert.Equal(90, set.Melc.transform.eulerAngles.y);
 	}
 }

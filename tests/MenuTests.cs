@@ -101,16 +101,23 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void TapOnObjectLoadsOnlyWithOneTouchAtItsPosition()
+	public void TapOnObjectLoadsOnlyWithOneTouchOnItsCollider()
 	{
 		TouchOnGameObject target = Host.Add<TouchOnGameObject>();
 		target.level = 2;
 		target.transform.position = new Vector3(5, 7, 0);
+		target.gameObject.AddComponent<Collider2D>().size = new Vector2(2, 2);
+		Camera.main = Host.Add<Camera>("MainCamera");
+		Camera.main.transform.position = new Vector3(-20, 3, -10);
 		Application.loadedLevel = -1;
-		Host.Frame(0, Host.At(5, 7, TouchPhase.Began), Host.At(1, 1, TouchPhase.Began));
+		Host.Frame(0, Host.At(25.5f, 4, TouchPhase.Began), Host.At(1, 1, TouchPhase.Began));
 		target.Update();
 		Assert.Equal(-1, Application.loadedLevel);
+		// A touch whose pixel numbers equal the object's world position is off the object.
 		Host.Frame(1, Host.At(5, 7, TouchPhase.Began));
+		target.Update();
+		Assert.Equal(-1, Application.loadedLevel);
+		Host.Frame(2, Host.At(25.5f, 4, TouchPhase.Began));
 		target.Update();
 		Assert.Equal(2, Application.loadedLevel);
 	}
@@ -120,6 +127,7 @@ public class MenuTests
 		SoundGame music = Host.Add<SoundGame>();
 		music.f = new GameObject();
 		music.f.AddComponent<AudioSource>();
+		SoundGame.control = null;
 		music.Awake();
 		return music;
 	}
@@ -175,6 +183,10 @@ public class MenuTests
 		Application.LoadLevel(1);
 		Assert.True(music);
 		Assert.False(other);
+		SoundGame copy = Host.Add<SoundGame>();
+		copy.Awake();
+		Assert.Same(music, SoundGame.control);
+		Assert.False(copy);
 		music.Start();
 		music.Update();
 		Assert.True(music.f.activeSelf);

@@ -142,11 +142,12 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>Plain: rotation is stored, not applied to the axes.</summary>
+	/// <summary>Plain: rotation and eulerAngles are stored apart, and neither is applied to the axes.</summary>
 	public class Transform : Component
 	{
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
+		public Vector3 eulerAngles;
 		public Vector3 up { get { return new Vector3(0, 1, 0); } }
 		public Vector3 right { get { return new Vector3(1, 0, 0); } }
 
@@ -190,8 +191,28 @@ namespace UnityEngine
 	{
 	}
 
+	/// <summary>Plain: a box of the given size around the transform's position.</summary>
 	public class Collider2D : Component
 	{
+		public Vector2 size;
+
+		public bool OverlapPoint(Vector2 point)
+		{
+			Vector3 center = transform.position;
+			return new Rect(center.x - size.x / 2, center.y - size.y / 2, size.x, size.y).Contains(point);
+		}
+	}
+
+	/// <summary>Plain: a pixel is one world unit, and the screen's corner (0, 0) lies at the camera's position.</summary>
+	public class Camera : Behaviour
+	{
+		/// <summary>Set by the host: the camera tagged MainCamera.</summary>
+		public static Camera main;
+
+		public Vector3 ScreenToWorldPoint(Vector3 position)
+		{
+			return new Vector3(transform.position.x + position.x, transform.position.y + position.y, position.z);
+		}
 	}
 
 	public class Collision2D
