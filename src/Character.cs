@@ -52,9 +52,6 @@ public class Character : MonoBehaviour
 	
 	public void Update ()
 	{
-
-		bool t=true;
-
 		// The hero moves right at speed units per second with no input needed.
 		transform.Translate(speed*Time.deltaTime, 0, 0);
 	
@@ -73,9 +70,9 @@ public class Character : MonoBehaviour
 
 		// The camera and MoveBack move at the hero's speed only while both flags are true,
 		// otherwise speedCam is 0.
-		if (moveCam == t && stopCam == t) speedCam = speed;
+		if (moveCam && stopCam) speedCam = speed;
 
-		if (Anim == t)anim.enabled = true;
+		if (Anim)anim.enabled = true;
 		if (Anim == false)anim.enabled = false;
 
 		cam.transform.Translate(speedCam*Time.deltaTime, 0, 0);
@@ -93,7 +90,7 @@ public class Character : MonoBehaviour
 			{
 				// A jump needs a new touch on the button, a landing since the last jump, and
 				// rateJump seconds since the last jump.
-				if(Input.GetTouch(h).phase == TouchPhase.Began && jump == t && !(Time.time <= nextJump))
+				if(Input.GetTouch(h).phase == TouchPhase.Began && jump && !(Time.time <= nextJump))
 				{
 					nextJump=Time.time + rateJump;
 					// Setting the velocity replaces any vertical speed left over, so every jump
@@ -116,7 +113,7 @@ public class Character : MonoBehaviour
 
 		// The Space key follows the same jump rules as the touch button but leaves the button
 		// images alone.
-		if (Input.GetKeyDown(KeyCode.Space) &&(jump == t) && !(Time.time <= nextJump) ) 
+		if (Input.GetKeyDown(KeyCode.Space) && jump && !(Time.time <= nextJump) ) 
 		{
 			nextJump=Time.time + rateJump;
 			rigidbody2D.velocity = transform.up * JumpDistance;

@@ -13,11 +13,9 @@ public class Rotate180 : MonoBehaviour
 	/// </summary>
 	public void  OnTriggerEnter2D ( Collider2D  other )
 	{
-		bool y=true;
-
 		if (other.gameObject.tag == "Melc") 
 		{
-			if(check==y)
+			if(check)
 			{
 			int rot= 180;
 				Vector3 newrot = other.gameObject.transform.eulerAngles;

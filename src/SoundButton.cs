@@ -15,9 +15,6 @@ public class SoundButton : MonoBehaviour
 	public void Update ()
 	{
 
-		bool y = true;
-
-
 		// On release, shows Texture2 and, if sound is set, plays e and stops both the settings
 		// music and the shared game music.
 		for (int h = 0; h < Input.touchCount; h++) {
@@ -26,14 +23,14 @@ public class SoundButton : MonoBehaviour
 				{
 					Texture1.SetActive(false);
 					Texture2.SetActive(true);
-			if(sound== y)
+			if(sound)
 					{
 				e.audio.Play();	
 				SettingSound.audio.Stop();
 				SoundGame.control.f.audio.Stop();
 				       }
 					// With FaceBook set, the release also opens the social page.
-					if(FaceBook==y)
+					if(FaceBook)
 						Application.OpenURL("https://www.facebook.com/dorrotixsoftworks/insights/");
 				}
 		}

@@ -35,8 +35,7 @@ public class SoundGame : MonoBehaviour {
 	/// </summary>
 	public void Update()
 	{
-		bool t = true;
-		if (control.StopSound == t)
+		if (control.StopSound)
 						f.SetActive (false);
 	}
 

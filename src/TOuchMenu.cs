@@ -23,7 +23,6 @@ public class TOuchMenu : MonoBehaviour
 	/// </summary>
 	public void  Update ()
 	{
-		bool f = true;
 		for (int h = 0; h < Input.touchCount; h++) {
 			if (guiTexture.HitTest(Input.GetTouch (h).position) )
 			{
@@ -40,18 +39,18 @@ public class TOuchMenu : MonoBehaviour
 					Texture1.SetActive(true);
 					Texture2.SetActive(false);
 					// The scene names are fixed strings and must match scenes in the build.
-					if(Play== f)
+					if(Play)
 						Application.LoadLevel ("LevelManager");
 					
-if(Credits==f)
+if(Credits)
 						Application.LoadLevel ("Credits1111");
-					if(Back==f)
+					if(Back)
 						Application.LoadLevel ("Menu222");
-					if(MoreGames==f)
+					if(MoreGames)
 						Application.OpenURL("https://play.google.com/store/apps/developer?id=solvavio");
-					if(Facebook==f)
+					if(Facebook)
 						Application.OpenURL("https://www.facebook.com/dorrotixsoftworks/?fref=ts");
-					if(Rate==f)
+					if(Rate)
 						Application.OpenURL("https://www.facebook.com/dorrotixsoftworks/?fref=ts");
 				}
 			}

@@ -11,7 +11,6 @@ public class TouchFaceRateButtons : MonoBehaviour
 
 	public void  Update ()
 	{
-		bool t = true;
 		// A touch that ends on this texture opens a page for each flag that is set.
 		for (int h = 0; h < Input.touchCount; h++) {
 			if (guiTexture.HitTest(Input.GetTouch (h).position) )
@@ -19,9 +18,9 @@ public class TouchFaceRateButtons : MonoBehaviour
 				{
 
 
-					if(Facebook==t)
+					if(Facebook)
 						Application.OpenURL("https://www.facebook.com/dorrotixsoftworks/?fref=ts");
-					if(Rate==t)
+					if(Rate)
 						Application.OpenURL("https://www.facebook.com/dorrotixsoftworks/?fref=ts");
 				}
 		}
