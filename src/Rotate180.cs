@@ -17,18 +17,16 @@ public class Rotate180 : MonoBehaviour
 		{
 			if(check)
 			{
-			int rot= 180;
 				Vector3 newrot = other.gameObject.transform.eulerAngles;
-					newrot.y = rot;
+					newrot.y = 180;
 				other.gameObject.transform.eulerAngles = newrot;
 				check=false;
 			}
 			else
 			{
-				int rot1= 0;
-				Vector3 newrot1 = other.gameObject.transform.eulerAngles;
-				newrot1.y = rot1;
-				other.gameObject.transform.eulerAngles = newrot1;
+				Vector3 newrot = other.gameObject.transform.eulerAngles;
+				newrot.y = 0;
+				other.gameObject.transform.eulerAngles = newrot;
 				check=true;
 			}
 
