@@ -33,8 +33,8 @@ public class Character : MonoBehaviour
 
 	public bool stopCam;
 	
-	private float cpx;
-	private float ppx;
+	private float camX;
+	private float playerX;
 	
 	private Animator anim;
 		
@@ -55,13 +55,13 @@ public class Character : MonoBehaviour
 		// The hero moves right at speed units per second with no input needed.
 		transform.Translate(speed*Time.deltaTime, 0, 0);
 	
-		ppx = Player.transform.position.x;
-		cpx = cam.transform.position.x;
+		playerX = Player.transform.position.x;
+		camX = cam.transform.position.x;
 
 		moveCam=true;
 		// If the hero falls more than 0.13 units behind the camera, the camera stops so it does
 		// not leave him behind.
-		DifPositionCam=ppx - cpx;
+		DifPositionCam=playerX - camX;
 		if (DifPositionCam < -0.13f) moveCam = false;
 
 		if (moveCam == false) speedCam = 0;

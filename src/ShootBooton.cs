@@ -11,7 +11,7 @@ public class ShootBooton : MonoBehaviour
 	public GameObject ShootTexture2;
 	public AudioSource Sound;
 
-	Rigidbody2D rocketInstatiate;
+	Rigidbody2D rocketInstance;
 
 	
 	public void Start () 
@@ -58,8 +58,8 @@ public class ShootBooton : MonoBehaviour
 	/// </summary>
 	public void  Shoot ()
 	{
-				rocketInstatiate  = (Rigidbody2D) Instantiate (rocketPrefab, barrelEnd.position, barrelEnd.rotation);
-				rocketInstatiate.AddForce (barrelEnd.right *speedShoot);
+				rocketInstance  = (Rigidbody2D) Instantiate (rocketPrefab, barrelEnd.position, barrelEnd.rotation);
+				rocketInstance.AddForce (barrelEnd.right *speedShoot);
 
 		Player.GetComponent<Score> ().bullet = Player.GetComponent<Score> ().bullet - 1;
 	

@@ -129,7 +129,7 @@ public class HeroTests
 
 	internal static Rigidbody2D LastShot(ShootBooton button)
 	{
-		return (Rigidbody2D)typeof(ShootBooton).GetField("rocketInstatiate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(button);
+		return (Rigidbody2D)typeof(ShootBooton).GetField("rocketInstance", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(button);
 	}
 
 	[Fact]
